@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using static barande;
-using static page_controller;
 
 public class navigation : MonoBehaviour
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using TapsellPlusSDK;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Drives TapsellPlus for four zones: rewarded video, two interstitials and a standard banner. Each
