@@ -1,6 +1,5 @@
 // Stand-in for Unity's event system (UnityEngine.EventSystems): the drag interfaces, the pointer's data, and
 // a small input module through which the host taps buttons and drags objects.
-using System;
 using System.Linq;
 
 namespace UnityEngine.EventSystems
@@ -27,6 +26,9 @@ namespace UnityEngine.EventSystems
         public Vector2 position;
     }
 
+    /// <summary>
+    /// Each tap or drag is handled at the start of a frame of its own.
+    /// </summary>
     public static class InputModule
     {
         /// <summary>
@@ -37,14 +39,7 @@ namespace UnityEngine.EventSystems
         {
             UI.Button button = target.GetComponent<UI.Button>();
             if (button == null || !button.enabled || !reachable(target)) return false;
-            try
-            {
-                button.onClick.Invoke();
-            }
-            catch (Exception e)
-            {
-                Player.error(e);
-            }
+            Player.step(button.onClick.Invoke);
             return true;
         }
 
@@ -56,16 +51,12 @@ namespace UnityEngine.EventSystems
             if (!reachable(target)) return false;
             PointerEventData data = new PointerEventData { position = drop };
             Behaviour[] handlers = target.components.OfType<Behaviour>().Where(b => b.enabled).ToArray();
-            try
+            Player.step(() =>
             {
                 foreach (IBeginDragHandler h in handlers.OfType<IBeginDragHandler>()) h.OnBeginDrag(data);
                 foreach (IDragHandler h in handlers.OfType<IDragHandler>()) h.OnDrag(data);
                 foreach (IEndDragHandler h in handlers.OfType<IEndDragHandler>()) h.OnEndDrag(data);
-            }
-            catch (Exception e)
-            {
-                Player.error(e);
-            }
+            });
             return handlers.OfType<IEndDragHandler>().Any();
         }
 

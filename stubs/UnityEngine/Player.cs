@@ -59,10 +59,24 @@ namespace UnityEngine
             on_reset?.Invoke();
         }
 
-        static void step()
+        /// <summary>
+        /// One frame. The host's input, when there is some, is handled at its start, as the event system does.
+        /// </summary>
+        internal static void step(Action input = null)
         {
             frame++;
             Input.begin_frame();
+            if (input != null)
+            {
+                try
+                {
+                    input();
+                }
+                catch (Exception e)
+                {
+                    error(e);
+                }
+            }
             List<Behaviour> live = objects.SelectMany(o => o.components).OfType<Behaviour>().Where(b => b.live).ToList();
             foreach (Behaviour b in live.Where(b => !b.started && b.live))
             {
@@ -78,7 +92,7 @@ namespace UnityEngine
                 else advance(c);
             }
             coroutines.RemoveAll(c => c.done);
-            foreach (Behaviour b in live.Where(b => b.started && b.live)) send(b, "LateUpdate");
+            foreach (Behaviour b in objects.SelectMany(o => o.components).OfType<Behaviour>().Where(b => b.live).ToList()) send(b, "LateUpdate");
             foreach (GameObject o in to_destroy.ToList()) remove(o);
             to_destroy.Clear();
         }
