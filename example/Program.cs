@@ -69,7 +69,12 @@ public static class Program
     {
         mored mored = game_controller.GetComponent<mored>();
         List<string> lines = new List<string>();
-        bool dide(string nam) => mored.daryafte_mored(nam).activeInHierarchy && mored.daryafte_mored(nam).GetComponent<CanvasGroup>().alpha > 0;
+        bool dide(string nam)
+        {
+            for (Transform t = mored.daryafte_mored(nam).transform; t != null; t = t.parent)
+                if (t.GetComponent<CanvasGroup>()?.alpha == 0) return false;
+            return mored.daryafte_mored(nam).activeInHierarchy;
+        }
         lines.Add("screens: " + string.Join(", ", mored.mored_ha.Where(m => dide(m.name)).Select(m => m.name)));
         lines.Add("coins: " + game_controller.GetComponent<emtiaz>().emtiaz_dokme.transform.Find("Text").GetComponent<Text>().text);
         if (dide("marahel"))
