@@ -1079,6 +1079,7 @@ public class kaghaz : MonoBehaviour
                 }
 
                 marhale_tamam_shod = true;
+                game_controller.GetComponent<interstial_ads>().level_is_completed_check_for_show_interstitial(int.Parse(level.level_code));
 
                 game_controller.GetComponent<navigation>().anjam_e_navigation_("barande shodi part 1");
             }

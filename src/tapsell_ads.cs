@@ -196,8 +196,8 @@ public class tapsell_ads : MonoBehaviour
 
 
     /// <summary>
-    /// On success, only the rewarded video and the standard banner are requested. The interstitial
-    /// zones are not requested here.
+    /// On success, the rewarded video, the two interstitial zones and the standard banner are
+    /// requested.
     /// </summary>
     public void initialize_sdk()
     {
@@ -208,6 +208,8 @@ public class tapsell_ads : MonoBehaviour
 
                                initialized_sdk = true;
                                Request_rewarded_video();
+                               Request_ani_video();
+                               Request_ani_banner();
                                Request_standard_banner();
                            },
                                      (error) =>

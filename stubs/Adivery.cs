@@ -34,6 +34,16 @@ namespace AdiveryUnity
         static readonly HashSet<string> loaded = new HashSet<string>();
         static readonly List<AdiveryListener> listeners = new List<AdiveryListener>();
 
+        static Adivery()
+        {
+            UnityEngine.Player.on_reset += () =>
+            {
+                configured = false;
+                loaded.Clear();
+                listeners.Clear();
+            };
+        }
+
         internal static bool ready(string zone) => configured && !string.IsNullOrEmpty(zone);
 
         public static void Configure(string appId)

@@ -29,6 +29,11 @@ namespace TapsellPlusSDK
         static readonly Dictionary<string, TapsellPlusAdModel> handed_out = new Dictionary<string, TapsellPlusAdModel>();
         static readonly Dictionary<string, string> kinds = new Dictionary<string, string>();
 
+        static TapsellPlus()
+        {
+            UnityEngine.Player.on_reset += () => initialized = false;
+        }
+
         public static void Initialize(string key, Action<string> onSuccess, Action<TapsellPlusAdNetworkError> onError)
         {
             initialized = !string.IsNullOrEmpty(key);

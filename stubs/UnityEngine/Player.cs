@@ -45,10 +45,12 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Forgets the scene, the frames and the running tweens, so that a new scene can be built.
+        /// Ends the scene, the frames, the running tweens and the ad services' state, as when the program
+        /// ends, so that a new scene can be built.
         /// </summary>
         public static void reset()
         {
+            foreach (GameObject o in objects.ToList()) mark(o);
             objects.Clear();
             coroutines.Clear();
             to_destroy.Clear();
