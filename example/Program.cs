@@ -100,7 +100,7 @@ public static class Program
         if (dide("barande"))
         {
             barande barande = mored.daryafte_mored("barande").GetComponent<barande>();
-            lines.Add("winner: " + barande.zarbolmasal.text + " | meaning: " + barande.mani.text + (barande.jayeze.gameObject.activeSelf ? " | reward: " + barande.jayeze.text : ""));
+            lines.Add("winner: " + barande.barande_shodi.text + " | " + barande.zarbolmasal.text + " | meaning: " + barande.mani.text + (barande.jayeze.gameObject.activeSelf ? " | " + barande.titre_jayeze.text + " (reward): " + barande.jayeze.text : ""));
         }
         lines.Add("rewarded video button: " + (game_controller.GetComponent<tapsell_ads>().rewarded_button.activeSelf ? "shown" : "hidden"));
         return string.Join("\n", lines) + "\n";

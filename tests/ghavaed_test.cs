@@ -144,7 +144,7 @@ public class ghavaed_test : bazi_test
         Assert.Equal(220, sekke);
         dastoor("click dokme_1");
         hal_kon();
-        Assert.DoesNotContain("reward:", vaziat);
+        Assert.DoesNotContain("(reward)", vaziat);
         Assert.Equal("0", ajza<barande>("barande").jayeze.text);
         dastoor("click close_barande");
         Assert.Equal(220, sekke);

@@ -105,7 +105,7 @@ namespace UnityEngine
         public Vector3 localScale = Vector3.one;
         public Quaternion rotation;
 
-        public Transform parent { get => parent_; set => SetParent(value); }
+        public Transform parent => parent_;
         public int childCount => children.Count;
 
         public Vector3 position
