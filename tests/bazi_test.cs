@@ -80,8 +80,8 @@ public abstract class bazi_test
             kaghaz.blok_ blok = kaghaz.blok_ha.First(b => !b.mikh && b.harf_e_blok != harf(hadaf, b));
             kaghaz.blok_ dige = kaghaz.blok_ha.Where(b => !b.mikh && b != blok && b.harf_e_blok == harf(hadaf, blok)).OrderBy(b => b.harf_e_blok == harf(hadaf, b)).First();
             dastoor("drag " + dige.shomareye_blok + " " + blok.shomareye_blok);
-            // Pinned tiles are marked solved one after another.
-            while (kaghaz.blok_ha.Any(b => b.mikh && !b.kamel_shode)) Player.run(0.2f);
+            // The hint buttons wait while solved rows are marked one tile after another.
+            for (int w = 0; w < 20 && !kaghaz.hint_letter.GetComponent<CanvasGroup>().interactable; w++) Player.run(0.2f);
         }
         dastoor("wait 3");
     }
