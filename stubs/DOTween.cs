@@ -14,14 +14,14 @@ namespace DG.Tweening
         internal float elapsed;
         internal Action<float> apply;
 
-        public bool IsComplete() => elapsed >= duration;
+        internal bool complete => elapsed >= duration;
 
         /// <summary>
         /// Yielded by a coroutine, waits until the tween ends.
         /// </summary>
         public IEnumerator WaitForCompletion()
         {
-            while (!IsComplete() && DOTween.tweens.Contains(this)) yield return null;
+            while (!complete && DOTween.tweens.Contains(this)) yield return null;
         }
     }
 
@@ -55,7 +55,7 @@ namespace DG.Tweening
                 }
                 t.elapsed += Time.deltaTime;
                 t.apply(t.duration <= 0 ? 1 : Math.Min(1, t.elapsed / t.duration));
-                if (t.IsComplete()) tweens.Remove(t);
+                if (t.complete) tweens.Remove(t);
             }
         }
     }

@@ -21,10 +21,6 @@ namespace UnityEngine
         internal static event Action on_frame;
         internal static event Action on_reset;
 
-        /// <summary>
-        /// Exceptions that the game's code threw; each is printed, and the frame goes on as in Unity.
-        /// </summary>
-        public static readonly List<Exception> errors = new List<Exception>();
 
         /// <summary>
         /// Starts the messages: every active behaviour gets Awake and OnEnable now, Start before its first Update.
@@ -54,7 +50,6 @@ namespace UnityEngine
             objects.Clear();
             coroutines.Clear();
             to_destroy.Clear();
-            errors.Clear();
             loaded = false;
             frame = 0;
             Application.quit_called = false;
@@ -99,10 +94,12 @@ namespace UnityEngine
             to_destroy.Clear();
         }
 
+        /// <summary>
+        /// An exception that the game's code threw is printed, and the frame goes on, as in Unity.
+        /// </summary>
         internal static void error(Exception e)
         {
             if (e is TargetInvocationException t) e = t.InnerException;
-            errors.Add(e);
             Console.WriteLine("Exception: " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n')[0].Trim());
         }
 
