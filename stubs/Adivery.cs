@@ -109,8 +109,9 @@ namespace AdiveryUnity
 
         public void LoadAd()
         {
-            Console.WriteLine("Adivery: banner " + zone + (Adivery.ready(zone) ? " loaded" : " failed to load"));
-            if (Adivery.ready(zone)) OnAdLoaded?.Invoke(this, EventArgs.Empty);
+            bool loaded = Adivery.ready(zone);
+            Console.WriteLine("Adivery: banner " + zone + (loaded ? " loaded" : " failed to load"));
+            if (loaded) OnAdLoaded?.Invoke(this, EventArgs.Empty);
         }
 
         public void Show() => Console.WriteLine("Adivery: banner " + zone + " shown");

@@ -10,9 +10,9 @@ namespace CodeStage.AntiCheat.ObscuredTypes
     {
         const string own = "ObscuredPrefs/";
 
-        public static int GetInt(string key, int defaultValue = 0) => PlayerPrefs.store.TryGetValue(own + key, out object v) && v is int i ? i : defaultValue;
+        public static int GetInt(string key, int defaultValue = 0) => PlayerPrefs.GetInt(own + key, defaultValue);
 
-        public static void SetInt(string key, int value) => PlayerPrefs.store[own + key] = value;
+        public static void SetInt(string key, int value) => PlayerPrefs.SetInt(own + key, value);
 
         public static string GetString(string key, string defaultValue = "") => PlayerPrefs.store.TryGetValue(own + key, out object v) && v is string s ? s : defaultValue;
 

@@ -74,7 +74,7 @@ namespace UnityEngine
                     error(e);
                 }
             }
-            List<Behaviour> live = objects.SelectMany(o => o.components).OfType<Behaviour>().Where(b => b.live).ToList();
+            List<Behaviour> live = live_behaviours();
             foreach (Behaviour b in live.Where(b => !b.started && b.live))
             {
                 b.started = true;
@@ -89,10 +89,12 @@ namespace UnityEngine
                 else advance(c);
             }
             coroutines.RemoveAll(c => c.done);
-            foreach (Behaviour b in objects.SelectMany(o => o.components).OfType<Behaviour>().Where(b => b.live).ToList()) send(b, "LateUpdate");
+            foreach (Behaviour b in live_behaviours()) send(b, "LateUpdate");
             foreach (GameObject o in to_destroy.ToList()) remove(o);
             to_destroy.Clear();
         }
+
+        static List<Behaviour> live_behaviours() => objects.SelectMany(o => o.components).OfType<Behaviour>().Where(b => b.live).ToList();
 
         /// <summary>
         /// An exception that the game's code threw is printed, and the frame goes on, as in Unity.
