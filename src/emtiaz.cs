@@ -139,10 +139,10 @@ public class emtiaz : MonoBehaviour
 
         float zaman_entezar = 0;
 
-        // Per-step delay: an amount of 20 gives 0.5, times zamane_taghire_tadrijie_emtiaz 0.1 =
+        // Per-step delay: an amount of 20 or -20 gives 0.5, times zamane_taghire_tadrijie_emtiaz 0.1 =
         // 0.05 s. An interrupted count leaves dar_hale_taghire_emtiaz_ set, so the next count uses
         // a 0 wait.
-        float gardesh_beyn_adadi_zamani = 10f / meghdar;
+        float gardesh_beyn_adadi_zamani = 10f / System.Math.Abs(meghdar);
 
         if (dar_hale_taghire_emtiaz_ == false)
         {

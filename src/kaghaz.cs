@@ -272,8 +272,8 @@ public class kaghaz : MonoBehaviour
         hint_letter_ = false;
         hint_letter__.SetActive(false);
         hint_word__.SetActive(false);
-        // One entry per word is appended on every enable and never cleared, so this list can grow
-        // past the word count. Only the first radif_ha.Count entries are rewritten later.
+        // One entry per word, cleared first, so a second enable of the same level keeps one per word.
+        level.kalamate_pishnahadie_hint_letter.Clear();
         for (int i = 0; i < level.kalamat.Count; i++)
         {
             level.kalamate_pishnahadie_hint_letter.Add("");

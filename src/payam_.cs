@@ -98,10 +98,9 @@ public class payam_ : MonoBehaviour
                 //outline
                 //shadow
 
-                yield return new WaitForSeconds(0.2f);
-                // This is set only after the 0.2 s wait. A button press before then acts on the
-                // previous message's action.
+                // Set before the 0.2 s wait, so a press at once runs this message's action.
                 nam_e_payam_e_feli = nam_e_payam;
+                yield return new WaitForSeconds(0.2f);
             }
         }        
     }

@@ -222,7 +222,8 @@ public class tapsell_ads : MonoBehaviour
     }
 
     /// <summary>
-    /// On failure the flag is cleared, which also hides the button, and a retry is scheduled.
+    /// On failure with no video loaded, the flag is cleared, which also hides the button, and a
+    /// retry is scheduled; a video already loaded stays shown.
     /// </summary>
     public void Request_rewarded_video()
     {
@@ -239,8 +240,11 @@ public class tapsell_ads : MonoBehaviour
                                           {
                                               Debug.Log("Error " + error.message);
 
-                                              there_is_rewarded_video(false);
-                                              StartCoroutine(try_after_error("rewarded"));
+                                              if (!there_is_rewarded_video_)
+                                              {
+                                                  there_is_rewarded_video(false);
+                                                  StartCoroutine(try_after_error("rewarded"));
+                                              }
 
                                           });
 

@@ -12,8 +12,8 @@ public class word : MonoBehaviour
     {
         TextAsset list_kalamee = Resources.Load("dictionary", typeof(TextAsset)) as TextAsset;
         // Splits on '\n' only, so a file with CRLF line endings keeps a trailing '\r' on each
-        // word.
-        list_kalame = list_kalamee.text.Split('\n').ToList();
+        // word; empty lines are dropped.
+        list_kalame = list_kalamee.text.Split(new[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries).ToList();
     }
 
     // Start is called before the first frame update
@@ -23,12 +23,11 @@ public class word : MonoBehaviour
 
     }
     /// <summary>
-    /// Substring match: true if any dictionary line contains kalame. An empty string always returns
-    /// true.
+    /// Whole-word match: true if any dictionary line, less a trailing '\r', is kalame.
     /// </summary>
     public bool check(string kalame)
     {
-        return list_kalame.Any(x => x.Contains(kalame));
+        return list_kalame.Any(x => x.TrimEnd('\r') == kalame);
     }
     
 }

@@ -51,6 +51,11 @@ public class kar_ha_test : bazi_test
         Assert.Contains("sound: kamel shod", chap.ToString());
         Assert.Contains("تسد", kaghaz.rahnoma.text);
         Assert.Contains("ـــــ", kaghaz.rahnoma.text);
+        // The same level screen enabled a second time keeps one hint entry per word.
+        dastoor("back");
+        game_controller.GetComponent<navigation>().anjam_e_navigation_("az entekhabe marahel be marhale part 1");
+        Player.run(1);
+        Assert.Equal(new[] { "دست", "بسیار" }, kaghaz.level.kalamate_pishnahadie_hint_letter);
     }
 
     [Fact]
@@ -249,6 +254,9 @@ public class kar_ha_test : bazi_test
         word word = game_controller.GetComponent<word>();
         Assert.True(word.check("دریا"));
         Assert.False(word.check("zzz"));
+        Assert.False(word.check("دری"));
+        Assert.False(word.check("د"));
+        Assert.False(word.check(""));
     }
 
     [Fact]
