@@ -40,30 +40,30 @@ public class level_ : MonoBehaviour
 	/// </summary>
 	public void darham_saz_(int tedade_taviz)
 	{
-		string text = "";
+		string kalamat_e_peivaste = "";
 		for (int i = 0; i < marhale.kalamat.Count; i++)
 		{
-			text += marhale.kalamat[i];
+			kalamat_e_peivaste += marhale.kalamat[i];
 		}
-		string text2 = text;
+		string darham = kalamat_e_peivaste;
 		for (int j = 0; j < tedade_taviz; j++)
 		{
 			// Range(int, int) excludes the maximum, so both indexes fall inside the string.
-			int num = UnityEngine.Random.Range(0, text.Length);
-			int num2 = UnityEngine.Random.Range(0, text.Length);
-			string text3 = text2[num].ToString();
-			string text4 = text2[num2].ToString();
+			int shomare_aval = UnityEngine.Random.Range(0, kalamat_e_peivaste.Length);
+			int shomare_dovom = UnityEngine.Random.Range(0, kalamat_e_peivaste.Length);
+			string harf_e_aval = darham[shomare_aval].ToString();
+			string harf_e_dovom = darham[shomare_dovom].ToString();
 			// A pair with equal indexes is skipped but still counts toward tedade_taviz.
-			if (num != num2)
+			if (shomare_aval != shomare_dovom)
 			{
 				// Remove plus Insert at the same index replaces one character, so the length stays
-				// fixed and num2 stays valid.
-				text2 = text2.Remove(num, 1);
-				text2 = text2.Insert(num, text4);
-				text2 = text2.Remove(num2, 1);
-				text2 = text2.Insert(num2, text3);
+				// fixed and shomare_dovom stays valid.
+				darham = darham.Remove(shomare_aval, 1);
+				darham = darham.Insert(shomare_aval, harf_e_dovom);
+				darham = darham.Remove(shomare_dovom, 1);
+				darham = darham.Insert(shomare_dovom, harf_e_aval);
 			}
 		}
-		marhale.hameye_kalamat_darham = text2;
+		marhale.hameye_kalamat_darham = darham;
 	}
 }
