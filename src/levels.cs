@@ -17,37 +17,37 @@ public class levels : MonoBehaviour
 	/// </summary>
 	public int jayeze_y_e_level()
 	{
-		level = (Resources.Load(last_level_code, typeof(GameObject)) as GameObject);
+		level = Resources.Load(last_level_code, typeof(GameObject)) as GameObject;
 		return level.GetComponent<level_>().marhale.meghdare_jayeze;
 	}
 
 	public string zarbolmasal_e_level()
 	{
-		level = (Resources.Load(last_level_code, typeof(GameObject)) as GameObject);
+		level = Resources.Load(last_level_code, typeof(GameObject)) as GameObject;
 		return level.GetComponent<level_>().marhale.zarbolmasal_;
 	}
 
 	public int size_zarbolmasal_e_level()
 	{
-		level = (Resources.Load(last_level_code, typeof(GameObject)) as GameObject);
+		level = Resources.Load(last_level_code, typeof(GameObject)) as GameObject;
 		return level.GetComponent<level_>().marhale.zarbolmasal_size;
 	}
 
 	public string mani_e_level()
 	{
-		level = (Resources.Load(last_level_code, typeof(GameObject)) as GameObject);
+		level = Resources.Load(last_level_code, typeof(GameObject)) as GameObject;
 		return level.GetComponent<level_>().marhale.mani;
 	}
 
 	public int size_mani_e_level()
 	{
-		level = (Resources.Load(last_level_code, typeof(GameObject)) as GameObject);
+		level = Resources.Load(last_level_code, typeof(GameObject)) as GameObject;
 		return level.GetComponent<level_>().marhale.mani_size;
 	}
 
 	public bool mani_darad()
 	{
-		level = (Resources.Load(last_level_code, typeof(GameObject)) as GameObject);
+		level = Resources.Load(last_level_code, typeof(GameObject)) as GameObject;
 		return level.GetComponent<level_>().marhale.mani_darad;
 	}
 
@@ -57,21 +57,17 @@ public class levels : MonoBehaviour
 	/// </summary>
 	public void level_baadi()
 	{
-		int num = 0;
-		level = (Resources.Load(last_level_code, typeof(GameObject)) as GameObject);
-		if (num == 0)
+		level = Resources.Load(last_level_code, typeof(GameObject)) as GameObject;
+		if (!level.GetComponent<level_>().marhale.akhar)
 		{
-			if (!level.GetComponent<level_>().marhale.akhar)
-			{
-				// The next code is the current prefab name plus one, e.g. "41" becomes "42".
-				// Convert.ToInt32 throws on a non-numeric name.
-				last_level_code = (Convert.ToInt32(level.name) + 1).ToString();
-			}
-			if (level.GetComponent<level_>().marhale.akhar)
-			{
-				// A level marked akhar leaves no next code behind.
-				last_level_code = "";
-			}
+			// The next code is the current prefab name plus one, e.g. "41" becomes "42".
+			// Convert.ToInt32 throws on a non-numeric name.
+			last_level_code = (Convert.ToInt32(level.name) + 1).ToString();
+		}
+		if (level.GetComponent<level_>().marhale.akhar)
+		{
+			// A level marked akhar leaves no next code behind.
+			last_level_code = "";
 		}
 	}
 
@@ -81,7 +77,7 @@ public class levels : MonoBehaviour
 	/// </summary>
 	public void level_bede()
 	{
-		level = (Resources.Load(last_level_code, typeof(GameObject)) as GameObject);
+		level = Resources.Load(last_level_code, typeof(GameObject)) as GameObject;
 		game_controller.GetComponent<mored>().daryafte_mored("kaghaz").GetComponent<kaghaz>().level.kalamat.Clear();
 		game_controller.GetComponent<mored>().daryafte_mored("kaghaz").GetComponent<kaghaz>().level.kalamate_pishnahadie_hint_letter.Clear();
 		game_controller.GetComponent<mored>().daryafte_mored("kaghaz").GetComponent<kaghaz>().level.darham.Clear();
