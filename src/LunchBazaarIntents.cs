@@ -14,13 +14,13 @@ public class LunchBazaarIntents : MonoBehaviour
 		try
 		{
 			// The using blocks release each Java reference once the call is done.
-			using (AndroidJavaClass javaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+			using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 			{
-				using (AndroidJavaObject @static = javaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+				using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 				{
-					using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.csi.bazarintent.BazarIntent"))
+					using (AndroidJavaClass bazarIntent = new AndroidJavaClass("com.csi.bazarintent.BazarIntent"))
 					{
-						androidJavaClass.CallStatic("openInBazar", new object[2] { @static, bundleIdentifier });
+						bazarIntent.CallStatic("openInBazar", currentActivity, bundleIdentifier);
 					}
 				}
 			}
@@ -37,13 +37,13 @@ public class LunchBazaarIntents : MonoBehaviour
 	{
 		try
 		{
-			using (AndroidJavaClass javaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+			using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 			{
-				using (AndroidJavaObject @static = javaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+				using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 				{
-					using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.csi.bazarintent.BazarIntent"))
+					using (AndroidJavaClass bazarIntent = new AndroidJavaClass("com.csi.bazarintent.BazarIntent"))
 					{
-						androidJavaClass.CallStatic("openSpecificDeveloperAppsInBazar", new object[2] { @static, developerId });
+						bazarIntent.CallStatic("openSpecificDeveloperAppsInBazar", currentActivity, developerId);
 					}
 				}
 			}
@@ -60,13 +60,13 @@ public class LunchBazaarIntents : MonoBehaviour
 	{
 		try
 		{
-			using (AndroidJavaClass javaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+			using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 			{
-				using (AndroidJavaObject @static = javaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+				using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 				{
-					using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.csi.bazarintent.BazarIntent"))
+					using (AndroidJavaClass bazarIntent = new AndroidJavaClass("com.csi.bazarintent.BazarIntent"))
 					{
-						androidJavaClass.CallStatic("openSpecificAppPageInBazar", new object[2] { @static, bundleIdentifier });
+						bazarIntent.CallStatic("openSpecificAppPageInBazar", currentActivity, bundleIdentifier);
 					}
 				}
 			}
