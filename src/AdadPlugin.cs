@@ -18,18 +18,18 @@ public class AdadPlugin : MonoBehaviour {
 
     private void Start() {
         // Must run before CreateBannerAds, which calls adadUnityObject and needs it set here.
-        Initinalize();
+        Initialize();
         CreateBannerAds(new AdListener());
     }
 
-    public void Initinalize() {
+    public void Initialize() {
         // The static flag stops a second instance or a reloaded scene from initializing the plugin
         // again.
         if (!adadInitialized) {
             activity = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");
             pluginClass = new AndroidJavaClass("ir.adad.client.AdadUnityPlugin");
             if (pluginClass != null) {
-                adadUnityObject = pluginClass.CallStatic<AndroidJavaObject>("getInstance", new object[0]);
+                adadUnityObject = pluginClass.CallStatic<AndroidJavaObject>("getInstance");
                 adadUnityObject.Call("initializeAdad", activity);
                 adadInitialized = true;
             }
