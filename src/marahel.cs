@@ -121,18 +121,18 @@ public class marahel : MonoBehaviour
 			dokme_ha[j].transform.Find("Text").GetComponent<Text>().text = (shomareye_majmooe * 9 + j + 1).ToString();
 			if (majmooe_ha[shomareye_majmooe].dokme_ha[j].vaziat == 0)
 			{
-				dokme_ha[j].transform.Find("ghofl").gameObject.SetActive(value: true);
-				dokme_ha[j].transform.Find("star").gameObject.SetActive(value: false);
+				dokme_ha[j].transform.Find("ghofl").gameObject.SetActive(true);
+				dokme_ha[j].transform.Find("star").gameObject.SetActive(false);
 			}
 			if (majmooe_ha[shomareye_majmooe].dokme_ha[j].vaziat == 1)
 			{
-				dokme_ha[j].transform.Find("ghofl").gameObject.SetActive(value: false);
-				dokme_ha[j].transform.Find("star").gameObject.SetActive(value: false);
+				dokme_ha[j].transform.Find("ghofl").gameObject.SetActive(false);
+				dokme_ha[j].transform.Find("star").gameObject.SetActive(false);
 			}
 			if (majmooe_ha[shomareye_majmooe].dokme_ha[j].vaziat == 2)
 			{
-				dokme_ha[j].transform.Find("ghofl").gameObject.SetActive(value: false);
-				dokme_ha[j].transform.Find("star").gameObject.SetActive(value: true);
+				dokme_ha[j].transform.Find("ghofl").gameObject.SetActive(false);
+				dokme_ha[j].transform.Find("star").gameObject.SetActive(true);
 			}
 		}
 		baad_va_ghabl_();
@@ -140,21 +140,21 @@ public class marahel : MonoBehaviour
 
 	/// <summary>
 	/// Marks the first matching level whose stored state is 1 as done and unlocks the next.
-	/// Replaying a level stored as 2 changes nothing. flag stops any later match.
+	/// Replaying a level stored as 2 changes nothing. peida_shod stops any later match.
 	/// </summary>
 	public void piroozi(string level_code)
 	{
-		bool flag = false;
+		bool peida_shod = false;
 		for (int i = 0; i < majmooe_ha.Count; i++)
 		{
 			for (int j = 0; j < majmooe_ha[i].dokme_ha.Count; j++)
 			{
-				if (flag || !(majmooe_ha[i].dokme_ha[j].level_code == level_code) || ObscuredPrefs.GetInt(i + "+" + j + "+vaziate_dokme", majmooe_ha[i].dokme_ha[j].vaziat) != 1)
+				if (peida_shod || majmooe_ha[i].dokme_ha[j].level_code != level_code || ObscuredPrefs.GetInt(i + "+" + j + "+vaziate_dokme", majmooe_ha[i].dokme_ha[j].vaziat) != 1)
 				{
 					continue;
 				}
 				ObscuredPrefs.SetInt(i + "+" + j + "+vaziate_dokme", 2);
-				flag = true;
+				peida_shod = true;
 				if (j < 8)
 				{
 					ObscuredPrefs.SetInt(i + "+" + (j + 1) + "+vaziate_dokme", 1);
@@ -173,15 +173,15 @@ public class marahel : MonoBehaviour
 	public void baad_va_ghabl_()
 	{
 		// Both buttons are hidden first, then each is shown only where a neighbouring set exists.
-		ghabl.gameObject.SetActive(value: false);
-		baad.gameObject.SetActive(value: false);
+		ghabl.gameObject.SetActive(false);
+		baad.gameObject.SetActive(false);
 		if (shomareye_majmooeye_nomayeshi > 0)
 		{
-			ghabl.gameObject.SetActive(value: true);
+			ghabl.gameObject.SetActive(true);
 		}
 		if (shomareye_majmooeye_nomayeshi < majmooe_ha.Count - 1)
 		{
-			baad.gameObject.SetActive(value: true);
+			baad.gameObject.SetActive(true);
 		}
 	}
 }
