@@ -684,7 +684,7 @@ public class kaghaz : MonoBehaviour
         {
             ertefa_e_tookhali = arz_e_mahdoode / arz_e_tookhali_be_blok;
             arz_e_toolaniee_tookhali = toole_e_mahdoode / arz_e_tookhali_be_blok;
-        };
+        }
 
         arz_ya_ertefae_har_blok_ = arz_e_toolaniee_tookhali;
         arz_ya_ertefae_har_blok = ertefa_e_tookhali;
@@ -730,19 +730,17 @@ public class kaghaz : MonoBehaviour
                 bishtarin_harf = kalamat_e_har_radif[i].Length;
             }
         }
-        arz_e_tookhali_be_blok = (float)bishtarin_harf;
+        arz_e_tookhali_be_blok = bishtarin_harf;
     }
 
     public void radif_ha_va_blok_ha_faal_kon(List<string> kalamat_e_har_radif)
     {
         foreach (Transform radif in too_khali.transform)
         {
-            Transform radif_ = radif;
-            radif_.gameObject.SetActive(false);
-            foreach (Transform blok_ in radif_)
+            radif.gameObject.SetActive(false);
+            foreach (Transform blok_ in radif)
             {
-                Transform blok_2 = blok_;
-                blok_2.gameObject.SetActive(false);
+                blok_.gameObject.SetActive(false);
             }
         }
         for (int i = 0; i < kalamat_e_har_radif.Count; i++)
@@ -1036,7 +1034,7 @@ public class kaghaz : MonoBehaviour
             yield return new WaitForSeconds(Time.deltaTime);
             if (vaght >= 10)
             {
-                hint_letter.transform.DOPunchPosition(new Vector2(10, 20), 3, 10, 3, false); ;
+                hint_letter.transform.DOPunchPosition(new Vector2(10, 20), 3, 10, 3, false);
                 hint_word.transform.DOPunchPosition(new Vector2(-10, 20), 3, 10, 3, false);
                 vaght = 0;
             }
