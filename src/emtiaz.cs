@@ -25,11 +25,10 @@ public class emtiaz : MonoBehaviour
 
     void Awake()
     {
-        // -1 is SleepTimeout.NeverSleep, so the screen stays on.
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         emtiaz_adad();
 
-        emtiaz_dokme.GetComponent<Button>().onClick.AddListener((() =>
+        emtiaz_dokme.onClick.AddListener(() =>
         {
             // Opens the shop only from a screen that is active and fully shown (alpha exactly 1).
             if (game_controller.GetComponent<mored>().daryafte_mored("marahel").activeInHierarchy == true &&
@@ -48,7 +47,7 @@ public class emtiaz : MonoBehaviour
                 game_controller.GetComponent<navigation>()
                     .anjam_e_navigation_("boro be foroohgah az marhale part 1");
             }
-        }));
+        });
     }
 
     public int daryafte_emtiaze_feli()
