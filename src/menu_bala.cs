@@ -27,7 +27,7 @@ public class menu_bala : MonoBehaviour
 		{
 			seda.GetComponent<Image>().sprite = bi_seda;
 		}
-		seda.GetComponent<Button>().onClick.AddListener(delegate
+		seda.onClick.AddListener(delegate
 		{
 			// Flips the stored value, then reads it back to choose the sprite.
 			PlayerPrefsX.SetBool("issoundon", !PlayerPrefsX.GetBool("issoundon", defaultValue: true));
