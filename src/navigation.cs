@@ -119,7 +119,7 @@ public class navigation : MonoBehaviour
             // Both punches last half the duration. The back controls unlock one second after the
             // scale punch ends.
             var cg = mored.transform.DOPunchScale(new Vector2(0.1f, 0.1f), modat_zaman_e_navigation/2, 1, 1);
-            var re = mored.transform.DOPunchRotation(new Vector3(0, 0, 3), modat_zaman_e_navigation/2, 1, 1);
+            mored.transform.DOPunchRotation(new Vector3(0, 0, 3), modat_zaman_e_navigation/2, 1, 1);
             yield return cg.WaitForCompletion();
             yield return new WaitForSeconds(1);
             GetComponent<back>().back_disable = false;

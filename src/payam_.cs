@@ -35,7 +35,7 @@ public class payam_ : MonoBehaviour
     /// </summary>
     public IEnumerator bastan()
     {
-        var ar = GetComponent<CanvasGroup>().DOFade(0, 0.5f);
+        GetComponent<CanvasGroup>().DOFade(0, 0.5f);
         yield return new WaitForSeconds(0.5f);
         GetComponent<CanvasGroup>().interactable = false;
         GetComponent<CanvasGroup>().blocksRaycasts = false;
@@ -50,7 +50,7 @@ public class payam_ : MonoBehaviour
         GetComponent<CanvasGroup>().interactable = true;
         GetComponent<CanvasGroup>().blocksRaycasts = true;
         GetComponent<CanvasGroup>().alpha = 0;
-        var ar = GetComponent<CanvasGroup>().DOFade(1, 0.5f);
+        GetComponent<CanvasGroup>().DOFade(1, 0.5f);
         yield return null;
     }
     /// <summary>
