@@ -31,7 +31,7 @@ public class dragable : MonoBehaviour,IBeginDragHandler ,IDragHandler, IEndDragH
                 kaghaz.GetComponent<kaghaz>().blok_ha[u].blok.GetComponent<RectTransform>().position =
                     kaghaz.GetComponent<kaghaz>().blok_ha[u].mogheiat_e_avalie_y_e_blok;
                 kaghaz.GetComponent<kaghaz>().blok_ha[u].blok.GetComponent<RectTransform>().localScale =
-                    new Vector2(1, 1);
+                    Vector2.one;
                 kaghaz.GetComponent<kaghaz>().blok_ha[u].blok.GetComponent<CanvasGroup>().alpha = 1;
             }
 

@@ -1199,8 +1199,8 @@ public class kaghaz : MonoBehaviour
                 daryafte_blok(namaloom_).blok.transform.Find("rang").GetComponent<Image>().color = Color.red;
                 yield return new WaitForSeconds(Time.deltaTime);
             }
-            daryafte_blok(dorost_).blok.transform.Find("rang").GetComponent<Image>().color = new Color(0, 0, 0, 0);
-            daryafte_blok(namaloom_).blok.transform.Find("rang").GetComponent<Image>().color = new Color(0, 0, 0, 0);
+            daryafte_blok(dorost_).blok.transform.Find("rang").GetComponent<Image>().color = Color.clear;
+            daryafte_blok(namaloom_).blok.transform.Find("rang").GetComponent<Image>().color = Color.clear;
             for (int i = 0; i < blok_ha.Count; i++)
             {
                 blok_ha[i].hint_letter_hichi = false;
